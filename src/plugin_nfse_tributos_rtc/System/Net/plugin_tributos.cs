@@ -46,7 +46,83 @@ namespace plugins
 
         public void BeltaroEnviarLoteRpsSincrono(nfsetipos.BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
         {
-            Log.WriteLine("plugin_tributos_rtc BeltaroEnviarLoteRpsSincrono " + VersaoFormatada());
+            try
+            {
+                Log.WriteLine("plugin_tributos_rtc BeltaroEnviarLoteRpsSincrono " + VersaoFormatada());
+
+                if (!ValidaCampotpRetPisCofins(envio, ref resposta))
+                {
+                    Log.WriteLine("RESPOSTA \r\n" + resposta);
+                    return;
+                }
+
+                string chave = CarregaTagIntegrador_nfse(envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item, "chave");
+
+                if (!chave.Equals(""))
+                {
+                    EnviarLoteRpsSincronoEnvio envioConvertido = ConverteEnviarLoteRpsEnvio(envio);
+
+                    Stream ms = new MemoryStream(512000);
+                    XmlSerializer xmlSerializer = new XmlSerializer(typeof(EnviarLoteRpsSincronoEnvio));
+                    xmlSerializer.Serialize(ms, envioConvertido);
+                    ms.Seek(0, SeekOrigin.Begin);
+
+                    Byte[] buffer = new Byte[ms.Length];
+                    ms.Read(buffer, 0, Convert.ToInt32(ms.Length));
+                    string xml = UTF8Encoding.UTF8.GetString(buffer);
+                    Log.WriteLine("ENVIO convertido\r\n" + xml);
+
+                    Log.WriteLine("Enviar Lote Sincrono");
+                    xml = xml.Replace("<?xml version=\"1.0\"?>", "").Trim();
+                    string respPrefeitura = Transmite(url, certificado, chave, "RecepcionarLoteRpsSincrono", xml);
+                    Log.WriteLine("Enviar Lote Sincrono ok");
+
+                    Log.WriteLine("Resposta EnviarLoteRpsSincrono sem tratamento: \r\n" + respPrefeitura);
+
+                    XmlDocument xmlret = new XmlDocument();
+                    xmlret.XmlResolver = null;
+                    xmlret.LoadXml(respPrefeitura);
+                    XmlNodeList listaNfse = xmlret.GetElementsByTagName("CompNfse", "*");
+
+                    if (listaNfse != null && listaNfse.Count > 0)
+                    {
+                        XmlNodeList numeroLote = xmlret.GetElementsByTagName("NumeroLote", "*");
+                        XmlNodeList protocolo = xmlret.GetElementsByTagName("Protocolo", "*");
+                        resposta = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\">"
+                            + "<NumeroLote>" + (numeroLote.Count > 0 ? SecurityElement.Escape(numeroLote[0].InnerText) : "") + "</NumeroLote>"
+                            + "<Protocolo>" + (protocolo.Count > 0 ? SecurityElement.Escape(protocolo[0].InnerText) : "") + "</Protocolo>"
+                            + "<ListaNfse>" + MontaCompNfse(respPrefeitura) + "</ListaNfse></EnviarLoteRpsResposta>";
+                    }
+                    else
+                    {
+                        XmlNodeList erros = xmlret.GetElementsByTagName("MensagemRetorno", "*");
+                        if (erros != null && erros.Count > 0)
+                        {
+                            resposta = ProcessaRetornoErro(erros, "EnviarLoteRpsResposta");
+                        }
+                        else
+                        {
+                            resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo>"
+                                + "<Mensagem>" + SecurityElement.Escape(respPrefeitura) + "</Mensagem><Correcao>Verificar Log do integrador para identificar erro.</Correcao>"
+                                + "</MensagemRetorno></ListaMensagemRetorno></EnviarLoteRpsResposta>";
+                        }
+                    }
+                    Log.WriteLine("RESPOSTA \r\n" + resposta);
+                }
+                else
+                {
+                    string erroChave = "Chave do configurador inválida ou inexistente. Em caso de duvida, entre em contato com o suporte da Beltaro.";
+                    Log.WriteLine(erroChave);
+                    throw new Exception(erroChave);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLine("Erro em EnviarLoteRpsSincrono: " + ex.Message);
+                resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo>"
+                                + "<Mensagem>" + SecurityElement.Escape(ex.Message) + "</Mensagem><Correcao>Caso necessário entre em contato com o suporte para avaliação do log</Correcao>"
+                                + "</MensagemRetorno></ListaMensagemRetorno></EnviarLoteRpsResposta>";
+            }
         }
 
         public void BeltaroConsultarLoteRps(nfsetipos.BeltaroConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
@@ -198,8 +274,75 @@ namespace plugins
 
         public void BeltaroConsultarNfse(nfsetipos.BeltaroConsultarNfseEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
         {
-            Log.WriteLine("plugin_nacional_rtc BeltaroConsultarNfse " + VersaoFormatada());
-            resposta = Rotinas.OperacaoNaoImplementada("BeltaroConsultarNfse");
+            try
+            {
+                Log.WriteLine("plugin_tributos_rtc BeltaroConsultarNfse " + VersaoFormatada());
+
+                string chave = CarregaTagIntegrador_nfse(envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item, "chave");
+
+                if (!chave.Equals(""))
+                {
+                    ConsultarNfseFaixaEnvio envioConvertido = ConverteConsultarNfseFaixaEnvio(envio);
+
+                    Stream ms = new MemoryStream(512000);
+                    XmlSerializer xmlSerializer = new XmlSerializer(typeof(ConsultarNfseFaixaEnvio));
+                    xmlSerializer.Serialize(ms, envioConvertido);
+                    ms.Seek(0, SeekOrigin.Begin);
+
+                    Byte[] buffer = new Byte[ms.Length];
+                    ms.Read(buffer, 0, Convert.ToInt32(ms.Length));
+                    string xml = UTF8Encoding.UTF8.GetString(buffer);
+                    Log.WriteLine("ENVIO convertido\r\n" + xml);
+
+                    Log.WriteLine("ConsultarNfseFaixa");
+                    xml = xml.Replace("<?xml version=\"1.0\"?>", "").Trim();
+                    string respPrefeitura = Transmite(url, certificado, chave, "ConsultarNfsePorFaixa", xml);
+                    Log.WriteLine("ConsultarNfseFaixa ok");
+
+                    Log.WriteLine("Resposta ConsultarNfseFaixa sem tratamento: \r\n" + respPrefeitura);
+
+                    XmlDocument xmlret = new XmlDocument();
+                    xmlret.XmlResolver = null;
+                    xmlret.LoadXml(respPrefeitura);
+                    XmlNodeList listaNfse = xmlret.GetElementsByTagName("CompNfse", "*");
+
+                    if (listaNfse != null && listaNfse.Count > 0)
+                    {
+                        string compNfse = "";
+                        foreach (XmlNode no in listaNfse)
+                            compNfse = compNfse + MontaCompNfse(no.OuterXml);
+                        resposta = "<ConsultarNfseFaixaResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaNfse>" + compNfse + "</ListaNfse></ConsultarNfseFaixaResposta>";
+                    }
+                    else
+                    {
+                        XmlNodeList erros = xmlret.GetElementsByTagName("MensagemRetorno", "*");
+                        if (erros != null && erros.Count > 0)
+                        {
+                            resposta = ProcessaRetornoErro(erros, "ConsultarNfseFaixaResposta");
+                        }
+                        else
+                        {
+                            resposta = "<ConsultarNfseFaixaResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo>"
+                                + "<Mensagem>" + SecurityElement.Escape(respPrefeitura) + "</Mensagem><Correcao>Verificar Log do integrador para identificar erro.</Correcao>"
+                                + "</MensagemRetorno></ListaMensagemRetorno></ConsultarNfseFaixaResposta>";
+                        }
+                    }
+                    Log.WriteLine("RESPOSTA \r\n" + resposta);
+                }
+                else
+                {
+                    string erroChave = "Chave do configurador inválida ou inexistente. Em caso de duvida, entre em contato com o suporte da Beltaro.";
+                    Log.WriteLine(erroChave);
+                    throw new Exception(erroChave);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLine("Erro em ConsultarNfseFaixa: " + ex.Message);
+                resposta = "<ConsultarNfseFaixaResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo>"
+                                + "<Mensagem>" + SecurityElement.Escape(ex.Message) + "</Mensagem><Correcao>Caso necessário entre em contato com o suporte para avaliação do log</Correcao>"
+                                + "</MensagemRetorno></ListaMensagemRetorno></ConsultarNfseFaixaResposta>";
+            }
         }
 
         public void BeltaroCancelarNfse(nfsetipos.BeltaroCancelarNfseEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
