@@ -112,22 +112,22 @@ namespace tributos_server
             string prestador = Prestador(Filho(lote, "Prestador"));
             var declaracoes = Filho(lote, "ListaRps").Elements().Select(rps => Filho(rps, "InfDeclaracaoPrestacaoServico")).ToList();
             if (declaracoes.Count == 0) throw new Falha("E160", "Lote sem RPS.");
+            var rpsDoLote = declaracoes.Select(d => ChaveRps(Filho(Filho(d, "Rps"), "IdentificacaoRps"))).ToList();
             var chaves = new HashSet<string>(notas.Where(n => n.Prestador == prestador).Select(n => n.Rps));
-            foreach (XElement declaracao in declaracoes)
-                if (!chaves.Add(ChaveRps(Filho(Filho(declaracao, "Rps"), "IdentificacaoRps"))))
-                    throw new Falha("E10", "RPS já informado: " + ChaveRps(Filho(Filho(declaracao, "Rps"), "IdentificacaoRps")));
+            foreach (string rps in rpsDoLote)
+                if (!chaves.Add(rps)) throw new Falha("E10", "RPS já informado: " + rps);
             string protocolo = (++protocolos).ToString();
             var emitidas = new List<Nfse>();
-            foreach (XElement declaracao in declaracoes)
+            for (int i = 0; i < declaracoes.Count; i++)
             {
                 var nota = new Nfse
                 {
                     Prestador = prestador,
-                    Rps = ChaveRps(Filho(Filho(declaracao, "Rps"), "IdentificacaoRps")),
+                    Rps = rpsDoLote[i],
                     Protocolo = protocolo,
                     Numero = notas.Count(n => n.Prestador == prestador) + 1,
                     DataEmissao = DateTime.Now,
-                    Declaracao = declaracao,
+                    Declaracao = declaracoes[i],
                 };
                 string semente = nota.Prestador + "|" + nota.Numero + "|" + nota.Rps + "|" + nota.DataEmissao.ToString("O");
                 nota.CodigoVerificacao = Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(semente)))[..9];

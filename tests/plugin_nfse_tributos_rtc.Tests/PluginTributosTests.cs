@@ -93,7 +93,7 @@ namespace plugin_nfse_tributos_rtc.Tests
         [Fact]
         public void PisCofins_EnviadosParaTomadorCnpj_ZeradosParaCpfESemTomador()
         {
-            foreach (var (tomador, esperado) in new[] { ("44555666000199", "6.50"), ("12345678909", "0.00"), (null, "0.00") })
+            foreach (var (tomador, pis, cofins) in new[] { ("44555666000199", "6.50", "30.00"), ("12345678909", "0.00", "0.00"), (null, "0.00", "0.00") })
             {
                 var envio = Lote(servidor.NovoPrestador());
                 var declaracao = envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico;
@@ -102,8 +102,8 @@ namespace plugin_nfse_tributos_rtc.Tests
 
                 Assert.Single(Enviar(envio).Descendants(A + "CompNfse"));
                 XElement valores = Enviado().Descendants("Valores").Single();
-                Assert.Equal(esperado, valores.Element("ValorPis").Value);
-                Assert.Equal(esperado == "0.00" ? "0.00" : "30.00", valores.Element("ValorCofins").Value);
+                Assert.Equal(pis, valores.Element("ValorPis").Value);
+                Assert.Equal(cofins, valores.Element("ValorCofins").Value);
             }
         }
 
