@@ -34,6 +34,9 @@ namespace plugin_nfse_tributos_rtc.Tests
             Assert.Equal(idRps.Numero, Valor(idDevolvida, "Numero"));
             Assert.Equal(idRps.Serie, Valor(idDevolvida, "Serie"));
             Assert.Equal(idRps.Tipo.ToString(), Valor(idDevolvida, "Tipo"));
+
+            var numeros = Enviar(Lote(servidor.NovoPrestador(), quantidade: 2)).Descendants(A + "CompNfse").Select(c => Valor(c, "Numero"));
+            Assert.Equal(new[] { "1", "2" }, numeros);
         }
 
         [Fact]
@@ -46,6 +49,10 @@ namespace plugin_nfse_tributos_rtc.Tests
 
             Assert.Equal("4", Valor(resposta.Root, "Situacao"));
             Assert.Equal("1", Valor(Assert.Single(resposta.Descendants(A + "CompNfse")), "Numero"));
+
+            protocolo = Enviar(Lote(prestador, quantidade: 2)).Root.Element(A + "Protocolo").Value;
+            var numeros = ConsultarLote(prestador, protocolo).Descendants(A + "CompNfse").Select(c => Valor(c, "Numero"));
+            Assert.Equal(new[] { "2", "3" }, numeros);
         }
 
         [Fact]

@@ -88,10 +88,13 @@ namespace plugins
                     {
                         XmlNodeList numeroLote = xmlret.GetElementsByTagName("NumeroLote", "*");
                         XmlNodeList protocolo = xmlret.GetElementsByTagName("Protocolo", "*");
+                        string compNfse = "";
+                        foreach (XmlNode no in listaNfse)
+                            compNfse = compNfse + MontaCompNfse(no.OuterXml);
                         resposta = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\">"
                             + "<NumeroLote>" + (numeroLote.Count > 0 ? SecurityElement.Escape(numeroLote[0].InnerText) : "") + "</NumeroLote>"
                             + "<Protocolo>" + (protocolo.Count > 0 ? SecurityElement.Escape(protocolo[0].InnerText) : "") + "</Protocolo>"
-                            + "<ListaNfse>" + MontaCompNfse(respPrefeitura) + "</ListaNfse></EnviarLoteRpsResposta>";
+                            + "<ListaNfse>" + compNfse + "</ListaNfse></EnviarLoteRpsResposta>";
                     }
                     else
                     {
@@ -161,7 +164,10 @@ namespace plugins
 
                     if (listadeerros != null && listadeerros.Count > 0)
                     {
-                        resposta = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao><ListaNfse>" + MontaCompNfse(respPrefeitura) + "</ListaNfse></ConsultarLoteRpsResposta>";
+                        string compNfse = "";
+                        foreach (XmlNode no in xmlret.GetElementsByTagName("CompNfse", "*"))
+                            compNfse = compNfse + MontaCompNfse(no.OuterXml);
+                        resposta = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao><ListaNfse>" + compNfse + "</ListaNfse></ConsultarLoteRpsResposta>";
                     }
                     else
                     {
