@@ -160,9 +160,9 @@ namespace plugins
                     XmlDocument xmlret = new XmlDocument();
                     xmlret.XmlResolver = null;
                     xmlret.LoadXml(respPrefeitura);
-                    XmlNodeList listadeerros = xmlret.GetElementsByTagName("ListaNfse", "*");
+                    XmlNodeList listaNfse = xmlret.GetElementsByTagName("ListaNfse", "*");
 
-                    if (listadeerros != null && listadeerros.Count > 0)
+                    if (listaNfse != null && listaNfse.Count > 0)
                     {
                         string compNfse = "";
                         foreach (XmlNode no in xmlret.GetElementsByTagName("CompNfse", "*"))
@@ -240,9 +240,9 @@ namespace plugins
                     XmlDocument xmlret = new XmlDocument();
                     xmlret.XmlResolver = null;
                     xmlret.LoadXml(respPrefeitura);
-                    XmlNodeList listadeerros = xmlret.GetElementsByTagName("CompNfse", "*");
+                    XmlNodeList listaNfse = xmlret.GetElementsByTagName("CompNfse", "*");
 
-                    if (listadeerros != null && listadeerros.Count > 0)
+                    if (listaNfse != null && listaNfse.Count > 0)
                     {
                         resposta = "<ConsultarNfseRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + MontaCompNfse(respPrefeitura) + "</ConsultarNfseRpsResposta>";
                     }
@@ -595,16 +595,14 @@ namespace plugins
 
         public static string CarregaTagIntegrador_nfse(string cnpj, string tag)
         {
-            XmlDocument integradorMG = new XmlDocument();
-            integradorMG.Load("integrador_nfse.xml");
-            XmlNode integradores = integradorMG.FirstChild.NextSibling;
-            XmlNode integrador;
+            XmlDocument integradorNfse = new XmlDocument();
+            integradorNfse.Load("integrador_nfse.xml");
+            XmlNode integradores = integradorNfse.FirstChild.NextSibling;
             XmlNode configuracao;
-            string Concatenar = "";
-            foreach (XmlNode integrador_loopVariable in integradores)
+            string valorTag = "";
+            foreach (XmlNode integrador in integradores)
             {
                 //percorre os filhos de integrador a procura do cnpj especificado
-                integrador = integrador_loopVariable;
                 configuracao = integrador.FirstChild;
                 if (configuracao.InnerText.Equals(cnpj))
                 {
@@ -612,12 +610,12 @@ namespace plugins
 
                     while (configuracao != null)
                     {
-                        if (configuracao.LocalName.Equals(tag)) Concatenar = configuracao.InnerText;
+                        if (configuracao.LocalName.Equals(tag)) valorTag = configuracao.InnerText;
                         configuracao = configuracao.NextSibling;
                     }
                 }
             }
-            return Concatenar;
+            return valorTag;
         }
         /// <summary>
         /// Valida se o pis cofins deve ser retido para evitar que apresenet o erro da  prefeitura E209.
