@@ -704,7 +704,7 @@ namespace plugins
             envioConvertido.LoteRps.Prestador = new tcIdentificacaoPessoaEmpresa();
             envioConvertido.LoteRps.Prestador.CpfCnpj = new tcCpfCnpj();
             envioConvertido.LoteRps.Prestador.CpfCnpj.Item = envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item;
-            envioConvertido.LoteRps.Prestador.CpfCnpj.ItemElementName = (ItemChoiceType)(envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1);
+            envioConvertido.LoteRps.Prestador.CpfCnpj.ItemElementName = envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf;
             envioConvertido.LoteRps.Prestador.InscricaoMunicipal = envio.EnviarLoteRpsEnvio.LoteRps.InscricaoMunicipal;
 
             envioConvertido.LoteRps.ListaRps = new tcDeclaracaoPrestacaoServico[envioConvertido.LoteRps.QuantidadeRps];
@@ -859,7 +859,7 @@ namespace plugins
                 infDeclaracaoPrestacaoServico.Prestador = new tcIdentificacaoPessoaEmpresa();
                 infDeclaracaoPrestacaoServico.Prestador.CpfCnpj = new tcCpfCnpj();
                 infDeclaracaoPrestacaoServico.Prestador.CpfCnpj.Item = declaracaoOrig.Prestador.CpfCnpj.Item;
-                infDeclaracaoPrestacaoServico.Prestador.CpfCnpj.ItemElementName = (ItemChoiceType)(declaracaoOrig.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1);
+                infDeclaracaoPrestacaoServico.Prestador.CpfCnpj.ItemElementName = declaracaoOrig.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf;
                 infDeclaracaoPrestacaoServico.Prestador.InscricaoMunicipal = declaracaoOrig.Prestador.InscricaoMunicipal;
 
                 if (declaracaoOrig.Tomador != null)
@@ -876,7 +876,7 @@ namespace plugins
                         {
                             tomadorConvertido.IdentificacaoTomador.CpfCnpj = new tcCpfCnpj();
                             tomadorConvertido.IdentificacaoTomador.CpfCnpj.Item = tomadorOrig.IdentificacaoTomador.CpfCnpj.Item;
-                            tomadorConvertido.IdentificacaoTomador.CpfCnpj.ItemElementName = (ItemChoiceType)(tomadorOrig.IdentificacaoTomador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1);
+                            tomadorConvertido.IdentificacaoTomador.CpfCnpj.ItemElementName = tomadorOrig.IdentificacaoTomador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf;
                         }
 
                         tomadorConvertido.IdentificacaoTomador.InscricaoMunicipal = tomadorOrig.IdentificacaoTomador.InscricaoMunicipal;
@@ -935,7 +935,7 @@ namespace plugins
                             infDeclaracaoPrestacaoServico.Intermediario.IdentificacaoIntermediario.CpfCnpj.Item =
                             declaracaoOrig.Intermediario.IdentificacaoIntermediario.CpfCnpj.Item;
                             infDeclaracaoPrestacaoServico.Intermediario.IdentificacaoIntermediario.CpfCnpj.ItemElementName =
-                            (ItemChoiceType)(declaracaoOrig.Intermediario.IdentificacaoIntermediario.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1);
+                            declaracaoOrig.Intermediario.IdentificacaoIntermediario.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf;
                         }
                         infDeclaracaoPrestacaoServico.Intermediario.IdentificacaoIntermediario.InscricaoMunicipal =
                         declaracaoOrig.Intermediario.IdentificacaoIntermediario.InscricaoMunicipal;
@@ -979,7 +979,7 @@ namespace plugins
                     CpfCnpj = new tcCpfCnpj()
                     {
                         Item = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item,
-                        ItemElementName = (ItemChoiceType)(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1)
+                        ItemElementName = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf
                     },
                     InscricaoMunicipal = envio.ConsultarLoteRpsEnvio.Prestador.InscricaoMunicipal
                 },
@@ -1010,7 +1010,7 @@ namespace plugins
                             CpfCnpj = new tcCpfCnpj()
                             {
                                 Item = idNfseOrig.CpfCnpj.Item,
-                                ItemElementName = (ItemChoiceType)(idNfseOrig.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1)
+                                ItemElementName = idNfseOrig.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf
                             }
                         }
                     }
@@ -1037,7 +1037,7 @@ namespace plugins
                     CpfCnpj = new tcCpfCnpj()
                     {
                         Item = envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item,
-                        ItemElementName = (ItemChoiceType)(envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1)
+                        ItemElementName = envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf
                     },
                     InscricaoMunicipal = envio.ConsultarNfseRpsEnvio.Prestador.InscricaoMunicipal
                 }
@@ -1055,7 +1055,7 @@ namespace plugins
                     CpfCnpj = new tcCpfCnpj()
                     {
                         Item = envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item,
-                        ItemElementName = (ItemChoiceType)(envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? 0 : 1)
+                        ItemElementName = envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType.Cnpj : ItemChoiceType.Cpf
                     },
                     InscricaoMunicipal = envio.ConsultarNfseFaixaEnvio.Prestador.InscricaoMunicipal
                 },
