@@ -18,7 +18,7 @@ namespace plugins
     {
         private const string VERSAONOVA = "1";
         private const string VERSAO_DADOS = "2.04";
-        private const string CABECALHO_XML = "<cabecalho xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><versaoDados>2.04</versaoDados></cabecalho>";
+        private const string CABECALHO_XML = "<cabecalho xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><versaoDados>" + VERSAO_DADOS + "</versaoDados></cabecalho>";
         private const string NAMESPACE_TRIBUTOS = "https://tributosmunicipais.com.br/nfse/api/";
 
         public void RetornaURLs(ref string producao, ref string homologacao)
@@ -35,7 +35,7 @@ namespace plugins
         {
             var buffer = new byte[2048];
             using (var stream = new FileStream(assembly.Location, FileMode.Open, FileAccess.Read, FileShare.Read))
-                stream.Read(buffer, 0, 2048);
+                stream.Read(buffer, 0, buffer.Length);
 
             int offset = BitConverter.ToInt32(buffer, 0x3c);
             int lnkTimestamp = BitConverter.ToInt32(buffer, offset + 8);
@@ -418,7 +418,7 @@ namespace plugins
             string httpResponse;
 
             // Monta o SOAP XML para o Tributos RTC
-            string strDados = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:nfse=\"https://tributosmunicipais.com.br/nfse/api/\">"
+            string strDados = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:nfse=\"" + NAMESPACE_TRIBUTOS + "\">"
                             + "<soapenv:Header/>"
                             + "<soapenv:Body>"
                             + "<nfse:" + operacao + "Request>"
@@ -571,7 +571,7 @@ namespace plugins
             // ajuste data emissao CD datetime
             if (dataEmissao.Length > 15 && dataEmissao.Length < 19) dataEmissao = dataEmissao + ":00";
 
-            string compnfse = "<CompNfse><Nfse versao=\"2.04\"><InfNfse><Numero>" + numeroNota + "</Numero><CodigoVerificacao>" + numeroVerificacao + "</CodigoVerificacao><DataEmissao>" + dataEmissao + "</DataEmissao>";
+            string compnfse = "<CompNfse><Nfse versao=\"" + VERSAO_DADOS + "\"><InfNfse><Numero>" + numeroNota + "</Numero><CodigoVerificacao>" + numeroVerificacao + "</CodigoVerificacao><DataEmissao>" + dataEmissao + "</DataEmissao>";
             if (!string.IsNullOrEmpty(nfseSubst)) compnfse += "<NfseSubstituida>" + nfseSubst + "</NfseSubstituida>";
             compnfse += "<DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico>"
                      + "<Rps><IdentificacaoRps><Numero>" + numRps + "</Numero><Serie>" + serieRps + "</Serie><Tipo>" + tipoRps + "</Tipo></IdentificacaoRps><DataEmissao>" + dataEmissaoRps + "</DataEmissao><Status>1</Status></Rps>"
