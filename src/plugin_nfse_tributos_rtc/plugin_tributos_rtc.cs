@@ -88,13 +88,10 @@ namespace plugins
                     {
                         XmlNodeList numeroLote = xmlret.GetElementsByTagName("NumeroLote", "*");
                         XmlNodeList protocolo = xmlret.GetElementsByTagName("Protocolo", "*");
-                        string compNfse = "";
-                        foreach (XmlNode no in listaNfse)
-                            compNfse = compNfse + MontaCompNfse(no.OuterXml);
                         resposta = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\">"
                             + "<NumeroLote>" + (numeroLote.Count > 0 ? SecurityElement.Escape(numeroLote[0].InnerText) : "") + "</NumeroLote>"
                             + "<Protocolo>" + (protocolo.Count > 0 ? SecurityElement.Escape(protocolo[0].InnerText) : "") + "</Protocolo>"
-                            + "<ListaNfse>" + compNfse + "</ListaNfse></EnviarLoteRpsResposta>";
+                            + "<ListaNfse>" + MontaListaCompNfse(listaNfse) + "</ListaNfse></EnviarLoteRpsResposta>";
                     }
                     else
                     {
@@ -164,10 +161,7 @@ namespace plugins
 
                     if (listaNfse != null && listaNfse.Count > 0)
                     {
-                        string compNfse = "";
-                        foreach (XmlNode no in xmlret.GetElementsByTagName("CompNfse", "*"))
-                            compNfse = compNfse + MontaCompNfse(no.OuterXml);
-                        resposta = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao><ListaNfse>" + compNfse + "</ListaNfse></ConsultarLoteRpsResposta>";
+                        resposta = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao><ListaNfse>" + MontaListaCompNfse(xmlret.GetElementsByTagName("CompNfse", "*")) + "</ListaNfse></ConsultarLoteRpsResposta>";
                     }
                     else
                     {
@@ -314,10 +308,7 @@ namespace plugins
 
                     if (listaNfse != null && listaNfse.Count > 0)
                     {
-                        string compNfse = "";
-                        foreach (XmlNode no in listaNfse)
-                            compNfse = compNfse + MontaCompNfse(no.OuterXml);
-                        resposta = "<ConsultarNfseFaixaResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaNfse>" + compNfse + "</ListaNfse></ConsultarNfseFaixaResposta>";
+                        resposta = "<ConsultarNfseFaixaResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaNfse>" + MontaListaCompNfse(listaNfse) + "</ListaNfse></ConsultarNfseFaixaResposta>";
                     }
                     else
                     {
@@ -512,6 +503,14 @@ namespace plugins
                 mensagens = mensagens + "<MensagemRetorno><Codigo>" + SecurityElement.Escape(codigo) + "</Codigo><Mensagem><![CDATA[" + mensagem + "]]></Mensagem><Correcao><![CDATA[" + correcao + "]]></Correcao></MensagemRetorno>";
             }
             return "<" + tagResposta + " xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + mensagens + "</ListaMensagemRetorno></" + tagResposta + ">";
+        }
+
+        private static string MontaListaCompNfse(XmlNodeList listaCompNfse)
+        {
+            string compNfse = "";
+            foreach (XmlNode no in listaCompNfse)
+                compNfse = compNfse + MontaCompNfse(no.OuterXml);
+            return compNfse;
         }
 
         private static string MontaCompNfse(string respPrefeitura)
